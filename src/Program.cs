@@ -16,9 +16,8 @@ namespace ConsoleApplication
 
             try
             {
-                // This throws IOException if any entry's target file already exists, and files
-                // written before that entry stay in place.
-                ZipFile.ExtractToDirectory(zipPath, extractPath);
+                // Files from an earlier install are overwritten, so the update replaces them all.
+                ZipFile.ExtractToDirectory(zipPath, extractPath, true);
                 Console.WriteLine("Zip file extracted successfully.");
             }          
 
@@ -26,18 +25,22 @@ namespace ConsoleApplication
             catch (IOException ex)
             {
                 Console.WriteLine("An IO exception occurred: " + ex.Message);
+                Environment.ExitCode = 1;
             }
             catch (UnauthorizedAccessException ex)
             {
                 Console.WriteLine("Unauthorized access exception occurred: " + ex.Message);
+                Environment.ExitCode = 1;
             }
             catch (NotSupportedException ex)
             {
                 Console.WriteLine("The operation is not supported: " + ex.Message);
+                Environment.ExitCode = 1;
             }
             catch (Exception ex)
             {
                 Console.WriteLine("An exception occurred: " + ex.Message);
+                Environment.ExitCode = 1;
             }
         }
 

@@ -18,9 +18,12 @@ out=$(dotnet "$app")
 [ "$out" = "Zip file extracted successfully." ] && [ "$(cat "$dir/a.txt")" = one ] && [ "$(cat "$dir/sub/b.txt")" = two ]
 check $? "first run extracts both files: $out"
 
+echo three > src/a.txt
+rm "$dir/Tray.zip"
+(cd src && zip -qr "../$dir/Tray.zip" a.txt sub)
 out=$(dotnet "$app")
-[[ $out == "An IO exception occurred: "* ]]
-check $? "second run reports the existing files: $out"
+[ "$out" = "Zip file extracted successfully." ] && [ "$(cat "$dir/a.txt")" = three ]
+check $? "second run overwrites the earlier install: $out"
 
 echo 'not a zip' > "$dir/Tray.zip"
 out=$(dotnet "$app")
